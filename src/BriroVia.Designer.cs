@@ -498,6 +498,7 @@ namespace BriroVia
             this.checkBoxUseRumble.TabIndex = 27;
             this.checkBoxUseRumble.Text = "Use Rumble";
             this.checkBoxUseRumble.UseVisualStyleBackColor = true;
+            this.checkBoxUseRumble.CheckedChanged += new System.EventHandler(this.checkBoxUseRumble_CheckedChanged);
             // 
             // updateAIR
             // 
@@ -549,6 +550,7 @@ namespace BriroVia
             this.textBox1.TabIndex = 28;
             this.textBox1.Text = resources.GetString("textBox1.Text");
             this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged_1);
+            this.textBox1.Click += new System.EventHandler(this.textBox1_Click);
             // 
             // label3
             // 

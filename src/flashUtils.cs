@@ -88,6 +88,18 @@ namespace BriroVia
             return false;
         }
 
+        public bool checkForAIR()
+        {
+            foreach (UsbRegistry usbRegistry in UsbDevice.AllDevices)
+            {
+                UsbDevice lUsbDevice;
+                usbRegistry.Open(out lUsbDevice);
+                if (usbRegistry.Name == "ATmega32U2") { return true; }
+                if (usbRegistry.Name == "ATm32U2DFU") { return true; }
+            }
+            return false;
+        }
+
         string GPA_CMD(byte High, byte Low, byte Action1, byte action2, byte count, byte[] dataBuffer, int startAddr)
         {
             // This local buffer hides the shared field. Byte 0 is 0, followed by 64 bytes, and

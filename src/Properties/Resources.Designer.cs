@@ -83,6 +83,26 @@ namespace BriroVia.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap aitlogo2 {
+            get {
+                object obj = ResourceManager.GetObject("aitlogo2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap blisster {
+            get {
+                object obj = ResourceManager.GetObject("blisster", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap bridge82 {
             get {
                 object obj = ResourceManager.GetObject("bridge82", resourceCulture);
