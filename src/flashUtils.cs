@@ -77,25 +77,23 @@ namespace BriroVia
 
         public bool checkForBridge()
         {
-            foreach (UsbRegistry usbRegistry in UsbDevice.AllDevices)
-            {
-                UsbDevice lUsbDevice;
-                usbRegistry.Open(out lUsbDevice);
-                // Matches on the device name only and stops at the first match.
-                if (usbRegistry.Name == "ATmega32U4") { return true; }
-                if (usbRegistry.Name == "ATm32U4DFU") { return true; }
-            }
-            return false;
+            return checkForName("ATmega32U4", "ATm32U4DFU");
         }
 
         public bool checkForAIR()
+        {
+            return checkForName("ATmega32U2", "ATm32U2DFU");
+        }
+
+        bool checkForName(string name, string dfuName)
         {
             foreach (UsbRegistry usbRegistry in UsbDevice.AllDevices)
             {
                 UsbDevice lUsbDevice;
                 usbRegistry.Open(out lUsbDevice);
-                if (usbRegistry.Name == "ATmega32U2") { return true; }
-                if (usbRegistry.Name == "ATm32U2DFU") { return true; }
+                // Matches on the device name only and stops at the first match.
+                if (usbRegistry.Name == name) { return true; }
+                if (usbRegistry.Name == dfuName) { return true; }
             }
             return false;
         }
