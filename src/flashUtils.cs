@@ -27,7 +27,7 @@ namespace BriroVia
             // Sends the header plus data: 128 data bytes give 133 bytes.
             if (deviceGP.SendFeatureReport(outputReportBuffer, length + 1 + 4, false))
             {
-                sendGP(length, true);
+                return true;
             }
             return false;
         }
@@ -90,7 +90,7 @@ namespace BriroVia
             foreach (UsbRegistry usbRegistry in UsbDevice.AllDevices)
             {
                 UsbDevice lUsbDevice;
-                usbRegistry.Open(out lUsbDevice);
+                if (usbRegistry.Open(out lUsbDevice)) { lUsbDevice.Close(); }
                 // Matches on the device name only and stops at the first match.
                 if (usbRegistry.Name == name) { return true; }
                 if (usbRegistry.Name == dfuName) { return true; }
@@ -154,7 +154,8 @@ namespace BriroVia
 
             // Sends action 0x03 for page 0 before any data. The loop then sends it for each
             // following page after that page is written.
-            GPA_CMD(0x00, 0x00, 0x03, 0x11, 7, dataBuffer, startAddr);
+            string error = GPA_CMD(0x00, 0x00, 0x03, 0x11, 7, dataBuffer, startAddr);
+            if (error != "") { return error; }
 
             byte[] outputReportBuffer = new byte[65];
             while (startAddr < endAddr)
@@ -164,18 +165,23 @@ namespace BriroVia
                 // Repaints now, since this loop blocks the UI thread.
                 form.Update();
 
-                GPA_CMD((byte)(startAddr & 0xFF), (byte)(startAddr >> 8 & 0xFF), 0x01, 0x00, 64, dataBuffer, startAddr);
+                error = GPA_CMD((byte)(startAddr & 0xFF), (byte)(startAddr >> 8 & 0xFF), 0x01, 0x00, 64, dataBuffer, startAddr);
+                if (error != "") { return error; }
                 // The three chunks carry 58 + 58 + 12 = 128 bytes, one page.
                 startAddr = startAddr + 58;
-                GPA_CMD((byte)(startAddr & 0xFF), (byte)(startAddr >> 8 & 0xFF), 0x01, 0x00, 64, dataBuffer, startAddr);
+                error = GPA_CMD((byte)(startAddr & 0xFF), (byte)(startAddr >> 8 & 0xFF), 0x01, 0x00, 64, dataBuffer, startAddr);
+                if (error != "") { return error; }
                 startAddr += 58;
-                GPA_CMD((byte)(startAddr & 0xFF), (byte)(startAddr >> 8 & 0xFF), 0x01, 0x00, 18, dataBuffer, startAddr);
+                error = GPA_CMD((byte)(startAddr & 0xFF), (byte)(startAddr >> 8 & 0xFF), 0x01, 0x00, 18, dataBuffer, startAddr);
+                if (error != "") { return error; }
                 startAddr += 12;
                 // The page write address starts at 0 whatever startAddr is.
-                GPA_CMD((byte)(writeaddress & 0xFF), (byte)(writeaddress >> 8 & 0xFF), 0x05, 0x11, 7, dataBuffer, startAddr);
+                error = GPA_CMD((byte)(writeaddress & 0xFF), (byte)(writeaddress >> 8 & 0xFF), 0x05, 0x11, 7, dataBuffer, startAddr);
+                if (error != "") { return error; }
 
                 writeaddress = writeaddress + 128;
-                GPA_CMD((byte)(writeaddress & 0xFF), (byte)(writeaddress >> 8 & 0xFF), 0x03, 0x11, 7, dataBuffer, startAddr);
+                error = GPA_CMD((byte)(writeaddress & 0xFF), (byte)(writeaddress >> 8 & 0xFF), 0x03, 0x11, 7, dataBuffer, startAddr);
+                if (error != "") { return error; }
             }
 
             // Final command 5 with every other byte 0xFF ends the upload.

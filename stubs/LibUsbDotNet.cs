@@ -20,6 +20,11 @@ namespace LibUsbDotNet
                 return devices;
             }
         }
+
+        public bool Close()
+        {
+            return true;
+        }
     }
 }
 
