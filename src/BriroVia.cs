@@ -181,9 +181,15 @@ namespace BriroVia
         {
             
             // Never ends, so the worker keeps polling for the life of the process; each pass
-            // queries all four devices, then updates the panels, then sleeps one second.
+            // queries all four devices, then updates the panels, then sleeps one second. While an
+            // update handler sets pauseWorker, passes only sleep, so the devices are left alone.
             while (true) 
             {
+                if (pauseWorker)
+                {
+                    Thread.Sleep(1000);
+                    continue;
+                }
                 GPAFound = flash.checkForGPA();
                 GPFound = flash.checkForGP();
                 BridgeFound = flash.checkForBridge();
@@ -336,6 +342,7 @@ namespace BriroVia
                 int recordType = 0;
                 newLine = "init";
 
+                using (sr)
                 while (!sr.EndOfStream)
                 {
                     //read new line, split into parts based on length
@@ -467,6 +474,7 @@ namespace BriroVia
                 int recordType = 0;
                 newLine = "init";
 
+                using (sr)
                 while (!sr.EndOfStream)
                 {
                     //read new line, split into parts based on length
@@ -565,10 +573,6 @@ namespace BriroVia
                 System.Windows.Forms.MessageBox.Show("No devices found, make sure to press the devices button. If this was done, check device manager for a properly installed driver.");
                 return;
             }
-            pauseWorker = true;
-            //first set the eeprom to all 0xFF so it doesnt try to do something else...
-            Save_Rumble();
-
             string dfuPath = dfupath.Text;
             // All whitespace is removed from the typed folder. A value with a backslash, as
             // dfupath_Click produces with its trailing one, has the executable name appended
@@ -588,6 +592,8 @@ namespace BriroVia
             {
                 OpenFileDialog ofid = new OpenFileDialog();
                 ofid.Filter = "Contoso Firmware Updates|*.hex";
+                // Keeps the working directory, where Save_Rumble and Save_eeProm read blank.eep.
+                ofid.RestoreDirectory = true;
                 string path = "";
                 if (ofid.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
@@ -606,6 +612,9 @@ namespace BriroVia
                             return;
                         }
                     }
+                    pauseWorker = true;
+                    //first set the eeprom to all 0xFF so it doesnt try to do something else...
+                    Save_Rumble();
 
                     string eraseOption;
                     if (cbforce.Checked == true)
@@ -635,7 +644,7 @@ namespace BriroVia
                 else
                 {
                     System.Windows.Forms.MessageBox.Show("Flash file not found, check the path and try again. (i.e c:\\dfu\\dfu-programmer or leave the path off if it is in the local folder i.e fdu_programmer ");
-                    pauseWorker = true;
+                    pauseWorker = false;
                     return;
                 }
 
@@ -653,12 +662,6 @@ namespace BriroVia
             {
                 System.Windows.Forms.MessageBox.Show("No devices found, make sure to press the devices button. If this was done, check device manager for a properly installed driver.");
                 return;
-            }
-            pauseWorker = true;
-            //first set the eeprom to all 0xFF so it doesnt try to do something else...
-            if (checkBox1.Checked == true)
-            {
-                Save_eeProm();
             }
 
 
@@ -679,6 +682,8 @@ namespace BriroVia
             {
                 OpenFileDialog ofid = new OpenFileDialog();
                 ofid.Filter = "Contoso Firmware Updates|*.hex";
+                // Keeps the working directory, where Save_Rumble and Save_eeProm read blank.eep.
+                ofid.RestoreDirectory = true;
                 string path = "";
                 if (ofid.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
@@ -694,6 +699,12 @@ namespace BriroVia
                         {
                             return;
                         }
+                    }
+                    pauseWorker = true;
+                    //first set the eeprom to all 0xFF so it doesnt try to do something else...
+                    if (checkBox1.Checked == true)
+                    {
+                        Save_eeProm();
                     }
 
                     string eraseOption;
@@ -719,7 +730,7 @@ namespace BriroVia
                 else
                 {
                     System.Windows.Forms.MessageBox.Show("Flash file not found, check the path and try again. (i.e c:\\dfu\\dfu-programmer or leave the path off if it is in the local folder i.e fdu_programmer ");
-                    pauseWorker = true;
+                    pauseWorker = false;
                     return;
                 }
 
