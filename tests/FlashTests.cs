@@ -80,13 +80,15 @@ namespace BriroVia.Tests
         }
 
         [Test]
-        public void FlashGPRefusesMissingDeviceAndLargeFile()
+        public void FlashGPRefusesMissingDeviceAndLargeFileAndReportsLostDevice()
         {
             flashUtils flash = WithTextBox("textBoxgp");
             StringAssert.StartsWith("Not in Update mode", flash.FlashGP(new byte[128], 0, 100));
-            Plug("gp", "16d0", "0a5f", "GP");
+            string folder = Plug("gp", "16d0", "0a5f", "GP");
             flash.checkForGP();
             StringAssert.StartsWith("File Too large", flash.FlashGP(new byte[128], 0, 30721));
+            Directory.Delete(folder, true);
+            StringAssert.StartsWith("Button was released prematurely", flash.FlashGP(new byte[128], 0, 100));
         }
 
         [Test]
@@ -114,6 +116,29 @@ namespace BriroVia.Tests
             flash.checkForGPA();
             Directory.Delete(folder, true);
             Assert.AreEqual("Failed to Write, lost device", flash.FlashGPA(new byte[256], 0, 100));
+
+            // Back for the start, gone for the first page, back for the second page and the end.
+            Directory.CreateDirectory(folder);
+            Control dots = flash.form.Controls.Find("textBoxgpa", true)[0];
+            dots.Text = "";
+            dots.TextChanged += (s, e) => { if (dots.Text == ".") Directory.Delete(folder, true); if (dots.Text == "..") Directory.CreateDirectory(folder); };
+            Assert.AreEqual("Failed to Write, lost device", flash.FlashGPA(new byte[384], 0, 200));
+        }
+
+        [Test]
+        public void WorkerLeavesDevicesAloneWhilePaused()
+        {
+            BriroVia form = new BriroVia();
+            FieldInfo pause = typeof(BriroVia).GetField("pauseWorker", BindingFlags.Instance | BindingFlags.NonPublic);
+            FieldInfo found = typeof(BriroVia).GetField("GPFound", BindingFlags.Instance | BindingFlags.NonPublic);
+            pause.SetValue(form, true);
+            System.Threading.Thread.Sleep(1500);
+            Plug("gp", "16d0", "0a5f", "GP");
+            System.Threading.Thread.Sleep(2500);
+            Assert.IsFalse((bool)found.GetValue(form));
+            pause.SetValue(form, false);
+            System.Threading.Thread.Sleep(2500);
+            Assert.IsTrue((bool)found.GetValue(form));
         }
 
         [Test]
