@@ -401,6 +401,8 @@ namespace BriroVia
                 if (returnMesaage != "")
                 {
                     MessageBox.Show(returnMesaage);
+                    pauseWorker = false;
+                    return;
                 }
 
                 flash.killGPA();
@@ -523,6 +525,8 @@ namespace BriroVia
                 if (returnMesaage != "")
                 {
                     MessageBox.Show(returnMesaage);
+                    pauseWorker = false;
+                    return;
                 }
 
                 flash.killGP();

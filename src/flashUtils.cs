@@ -50,9 +50,11 @@ namespace BriroVia
 
         public bool checkForGP()
         {
+            killGP();
             try
             {
-                // Any exception counts as no device, and the field then keeps its earlier value.
+                // The last poll's device is closed first. Any exception counts as no device, and the
+                // field then keeps its earlier, closed value.
                 deviceGP = new USBInterface.USBDevice(0x16d0, 0xa5f, null, true, 0x10);
             }
             catch (Exception)
@@ -64,6 +66,7 @@ namespace BriroVia
 
         public bool checkForGPA()
         {
+            killGPA();
             try
             {
                 deviceGPA = new USBInterface.USBDevice(0x16D0, 0x4FB, null, false, 0x8);

@@ -59,6 +59,11 @@ namespace BriroVia.Tests
             Plug("bridge", "03eb", "2ff4", "ATm32U4DFU");
             Plug("air", "03eb", "2ff0", "ATm32U2DFU");
             Assert.IsTrue(flash.checkForGP() && flash.checkForGPA() && flash.checkForBridge() && flash.checkForAIR());
+
+            // Each poll closes the device that the one before opened.
+            USBInterface.USBDevice earlier = flash.deviceGP;
+            Assert.IsTrue(flash.checkForGP());
+            Assert.IsTrue(earlier.Write(new byte[65]));
         }
 
         [Test]
