@@ -101,7 +101,7 @@ namespace BriroVia
             return false;
         }
 
-        string GPA_CMD(byte High, byte Low, byte Action1, byte action2, byte count, byte[] dataBuffer, int startAddr)
+        string GPA_CMD(byte addressLow, byte addressHigh, byte Action1, byte action2, byte count, byte[] dataBuffer, int startAddr)
         {
             // This local buffer hides the shared field. Byte 0 is 0, followed by 64 bytes, and
             // unused bytes stay 0xFF.
@@ -115,9 +115,9 @@ namespace BriroVia
 
             outputReportBuffer[1] = 0x3; //CMD Flag
 
-            outputReportBuffer[2] = High;
+            outputReportBuffer[2] = addressLow;
 
-            outputReportBuffer[3] = Low;
+            outputReportBuffer[3] = addressHigh;
 
             outputReportBuffer[4] = Action1;
 
@@ -160,7 +160,6 @@ namespace BriroVia
             string error = GPA_CMD(0x00, 0x00, 0x03, 0x11, 7, dataBuffer, startAddr);
             if (error != "") { return error; }
 
-            byte[] outputReportBuffer = new byte[65];
             while (startAddr < endAddr)
             {
                 textBox.Text += ".";
@@ -188,7 +187,7 @@ namespace BriroVia
             }
 
             // Final command 5 with every other byte 0xFF ends the upload.
-            outputReportBuffer = new byte[65];
+            byte[] outputReportBuffer = new byte[65];
 
             outputReportBuffer[0] = 0;
 
