@@ -340,7 +340,6 @@ namespace BriroVia
                 int len = 0;
                 int addy = 0, addr = 0;
                 int recordType = 0;
-                newLine = "init";
 
                 using (sr)
                 while (!sr.EndOfStream)
@@ -397,10 +396,10 @@ namespace BriroVia
                 }
                 pauseWorker = true;
                 //now do the dirty part   !!!! FEEL THE POWAER !!!
-                string returnMesaage = flash.FlashGP(output, minAddress, maxAddress);
-                if (returnMesaage != "")
+                string returnMessage = flash.FlashGP(output, minAddress, maxAddress);
+                if (returnMessage != "")
                 {
-                    MessageBox.Show(returnMesaage);
+                    MessageBox.Show(returnMessage);
                     pauseWorker = false;
                     return;
                 }
@@ -474,7 +473,6 @@ namespace BriroVia
                 int len = 0;
                 int addy = 0, addr = 0;
                 int recordType = 0;
-                newLine = "init";
 
                 using (sr)
                 while (!sr.EndOfStream)
@@ -521,10 +519,10 @@ namespace BriroVia
                 }
                 pauseWorker = true;
                 //now do the dirty part   !!!! FEEL THE POWAER !!!
-                string returnMesaage = flash.FlashGPA(output, minAddress, maxAddress);
-                if (returnMesaage != "")
+                string returnMessage = flash.FlashGPA(output, minAddress, maxAddress);
+                if (returnMessage != "")
                 {
-                    MessageBox.Show(returnMesaage);
+                    MessageBox.Show(returnMessage);
                     pauseWorker = false;
                     return;
                 }
@@ -549,17 +547,17 @@ namespace BriroVia
         /// appends the two's complement as two uppercase hex digits. Example: a byte sum of 0x3A
         /// gives (0x3A ^ 0xFF) + 1 = 0xC6. The record is expected to carry exactly 16 data bytes.
         /// </summary>
-        private string makeEeproCheckSum(string data)
+        private string makeEepromCheckSum(string data)
         {
             
             data = data.Substring(0, data.Length - 2);
-            byte checksun = 0;
+            byte checkSum = 0;
             for (int i = 1; i < 41; i += 2)
             {
-                checksun += Convert.ToByte(data.Substring(i, 2), 16); 
+                checkSum += Convert.ToByte(data.Substring(i, 2), 16); 
             }
 
-            return (data.Substring(0, data.Length))+ string.Format("{0:X2}", ((byte)((checksun ^ 0xFF) + 1)));
+            return data + string.Format("{0:X2}", ((byte)((checkSum ^ 0xFF) + 1)));
         }
 
         string replaceByte(string line, byte number, byte data)
@@ -567,7 +565,7 @@ namespace BriroVia
             // Data byte number n sits at chars 9+2n and 10+2n after the colon and header; for n =
             // 8 that is chars 25-26, so the line is cut at 25 and resumed at 27 with the new
             // two-digit value in between.
-            return line.Substring(0, 9 + number * 2) + string.Format("{0:X2}", ((byte)data)) + line.Substring(11 + number * 2);
+            return line.Substring(0, 9 + number * 2) + string.Format("{0:X2}", data) + line.Substring(11 + number * 2);
         }
 
         private void updateAIR_Click(object sender, EventArgs e)
@@ -808,7 +806,7 @@ namespace BriroVia
 
                 // The checksum must be rebuilt after all byte replacements, since each one changes
                 // the record's sum.
-                data[0] = makeEeproCheckSum(data[0]);
+                data[0] = makeEepromCheckSum(data[0]);
 
                 File.WriteAllLines("temp.eep", data);
                 // Spins until the erase process ends, so the EEPROM flash never overlaps the
@@ -878,7 +876,7 @@ namespace BriroVia
 
                 data[0] = replaceByte(data[0], 13, (byte)(a2d.SelectedIndex));
 
-                data[0] = makeEeproCheckSum(data[0]);
+                data[0] = makeEepromCheckSum(data[0]);
 
                 File.WriteAllLines("temp.eep", data);
                 do
@@ -997,7 +995,7 @@ namespace BriroVia
 
         }
 
-        private void label3ewr_Click(object sender, EventArgs e)
+        private void label3_Click(object sender, EventArgs e)
         {
 
         }

@@ -151,7 +151,7 @@ namespace BriroVia.Tests
         {
             BriroVia form = (BriroVia)FormatterServices.GetUninitializedObject(typeof(BriroVia));
             MethodInfo replace = typeof(BriroVia).GetMethod("replaceByte", BindingFlags.Instance | BindingFlags.NonPublic);
-            MethodInfo checksum = typeof(BriroVia).GetMethod("makeEeproCheckSum", BindingFlags.Instance | BindingFlags.NonPublic);
+            MethodInfo checksum = typeof(BriroVia).GetMethod("makeEepromCheckSum", BindingFlags.Instance | BindingFlags.NonPublic);
             string record = File.ReadAllLines(Path.Combine(TestContext.CurrentContext.TestDirectory, "blank.eep"))[0];
             for (byte n = 8; n <= 13; n++)
             {
